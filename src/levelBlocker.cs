@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class levelBlocker : MonoBehaviour
+{   
+    public int beatenLevels = 1;
+    
+    void Awake()
+    {
+        DontDestroyOnLoad(this);
+    }
+}
