@@ -34,6 +34,7 @@ public class turnController : MonoBehaviour
 
 
         cards = GameObject.FindGameObjectsWithTag("card");
+        tableCards = new GameObject[3] {null, null, null};
 
         foreach (GameObject card in cards)
         {
