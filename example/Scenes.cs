@@ -98,8 +98,7 @@ public static class Scenes
 
     static void Battle()
     {
-        var feedback = Make("Number_enemy_health", 0, 4).Add<Text>();
-        feedback.Add<NumberEnemyHealth>(n => n.textContainer = feedback.GetComponent<Text>());
+        var feedback = Shows<Text, NumberEnemyHealth>("Number_enemy_health", 0, 4, (n, t) => n.textContainer = t);
         Make("ship", 5.7f, 0)
             .Add<shipController>(s => { s.health = 30; s.ap = 3; })
             .Add<turnController>(t =>
@@ -111,20 +110,16 @@ public static class Scenes
         Make("enemySpawner", 0, 2.5f).Add<enemyGenerator>(e => e.enemyPrefabs = enemies);
         for (int i = -1; i <= 1; i++) Make("cardSpace", 3 * i, -4).tag = "cardSpace";
         Make("discardZone", -7, 0).Add<removeController>().Add<SpriteRenderer>();
-        Bar<ShipHealthBar>("ShipHealthBar", -7, 4.5f, (b, s) => b.slider = s);
-        Bar<ShipShieldBar>("ShipShieldBar", -7, 4, (b, s) => b.slider = s);
-        Bar<ShipAPBar>("ShipAPBar", -8.5f, 0, (b, s) => b.slider = s);
-        Bar<EnemyHealthBar>("EnemyHealthBar", 0, 4.5f, (b, s) => b.slider = s);
-        Bar<EnemyShieldBar>("EnemyShieldBar", 0, 3.5f, (b, s) => b.slider = s);
-        var poison = Make("EnemyPoison", 2, 4.5f).Add<Image>();
-        poison.Add<EnemyPoison>(p => p.image = poison.GetComponent<Image>());
-        var shipFeedback = Make("Player_damaged_feedback", -5, 4.5f).Add<Text>();
-        shipFeedback.Add<NumberPlayerFeedback>(n => n.textContainer = shipFeedback.GetComponent<Text>());
-        var rounds = Make("KOEnemyCounter", 5, 4.5f).Add<Text>();
-        rounds.Add<KOEnemyCounter>(k => k.textContainer = rounds.GetComponent<Text>());
+        Shows<Slider, ShipHealthBar>("ShipHealthBar", -7, 4.5f, (b, s) => b.slider = s);
+        Shows<Slider, ShipShieldBar>("ShipShieldBar", -7, 4, (b, s) => b.slider = s);
+        Shows<Slider, ShipAPBar>("ShipAPBar", -8.5f, 0, (b, s) => b.slider = s);
+        Shows<Slider, EnemyHealthBar>("EnemyHealthBar", 0, 4.5f, (b, s) => b.slider = s);
+        Shows<Slider, EnemyShieldBar>("EnemyShieldBar", 0, 3.5f, (b, s) => b.slider = s);
+        Shows<Image, EnemyPoison>("EnemyPoison", 2, 4.5f, (p, i) => p.image = i);
+        Shows<Text, NumberPlayerFeedback>("Player_damaged_feedback", -5, 4.5f, (n, t) => n.textContainer = t);
+        Shows<Text, KOEnemyCounter>("KOEnemyCounter", 5, 4.5f, (k, t) => k.textContainer = t);
         Make("cheatController", 0, 0).Add<cheatController>();
-        var cheats = Make("cheatsButton", 8, 4.5f).Add<Text>(t => t.text = "CHEATS OFF");
-        cheats.Add<enableCheats>(e => e.text = cheats.GetComponent<Text>());
+        Shows<Text, enableCheats>("cheatsButton", 8, 4.5f, (e, t) => { t.text = "CHEATS OFF"; e.text = t; });
         Make("endTurnButton", 8, -4).Add<endTurnDebug>().Add<Image>();
         Make("levelManager", 0, 0).Add<levelManager>();
         var tutorial = Make("tutorial", -4, 2);
@@ -158,10 +153,9 @@ public static class Scenes
         var kinds = Make("allCardHandler", 0, -2);
         string[] order = { "acidBloop", "blackWizard", "cowOfShields", "fastChiken", "hitAndSteal", "orangeBloop", "whiteWizard" };
         for (int i = 0; i < order.Length; i++) Make(order[i], -15 + 5 * i, -2).Add<SpriteRenderer>().transform.parent = kinds.transform;
-        var counter = Make("cardCounter", 0, -4).Add<Text>();
-        counter.Add<cardCounter>(c =>
+        var counter = Shows<Text, cardCounter>("cardCounter", 0, -4, (c, t) =>
         {
-            c.text = counter.GetComponent<Text>(); c.cards = kinds;
+            c.text = t; c.cards = kinds;
             c.cowOfShields = cards[0]; c.fastChiken = cards[1]; c.blackWizard = cards[2]; c.orangeBloop = cards[3];
             c.acidBloop = cards[4]; c.hitAndSteal = cards[5]; c.whiteWizard = cards[6];
         });
@@ -174,14 +168,16 @@ public static class Scenes
 
     static void Button(string name, float x, float y, int levelNum, string scene)
     {
-        var button = Make(name, x, y).Add<Image>().Add<buttonSound>(b => b.click = click);
-        button.Add<loadScene>(l => { l.levelNum = levelNum; l.scene = scene; l.mySprite = button.GetComponent<Image>(); });
+        Shows<Image, loadScene>(name, x, y, (l, i) => { l.levelNum = levelNum; l.scene = scene; l.mySprite = i; })
+            .Add<buttonSound>(b => b.click = click);
     }
 
-    static void Bar<T>(string name, float x, float y, Action<T, Slider> set) where T : Component, new()
+    // An object with a part that shows (a Text, Slider or Image) and the script that is handed that part.
+    static GameObject Shows<TPart, T>(string name, float x, float y, Action<T, TPart> set)
+        where TPart : Component, new() where T : Component, new()
     {
-        var bar = Make(name, x, y).Add<Slider>();
-        bar.Add<T>(b => set(b, bar.GetComponent<Slider>()));
+        var g = Make(name, x, y).Add<TPart>();
+        return g.Add<T>(script => set(script, g.GetComponent<TPart>()));
     }
 
     static GameObject Make(string name, float x, float y)
