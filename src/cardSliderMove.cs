@@ -24,7 +24,7 @@ public class cardSliderMove : MonoBehaviour
     }
     public void moveUp()
     {
-        if(slider.transform.position.y > -10){
+        if(slider.transform.position.y < 10){
             slider.transform.position = new Vector3(slider.transform.position.x, slider.transform.position.y + 5, slider.transform.position.z);
         }
     }

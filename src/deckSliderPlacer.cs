@@ -26,7 +26,8 @@ public class deckSliderPlacer : MonoBehaviour
 
     public void updateCard()
     {
-        Destroy(closestCard);
+        DestroyImmediate(closestCard);
+        closestCardDist = new Vector3(10,10,10);
         deck = GameObject.Find("deckManager").GetComponent<deckManager>();
         Instantiate(deck.deck[ID],this.transform.position,Quaternion.identity);
 

@@ -105,8 +105,11 @@ public class turnController : MonoBehaviour
         //manage ap
         ship.ap++;
 
-        ship.play();
-        enemy.play();
+        if (enemy.health > 0)
+        {
+            ship.play();
+            enemy.play();
+        }
 
         //refill player hand
         this.gameObject.GetComponent<cardDeck>().stealCard();

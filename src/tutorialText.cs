@@ -48,6 +48,7 @@ public class tutorialText : MonoBehaviour {
     {
         textToWrite = buffer.Length;
         this.text.text = "";
+        CancelInvoke("writeText");
         writeText();
     }
 

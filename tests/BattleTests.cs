@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -181,9 +183,13 @@ public class BattleTests : Play
     public void SinkingTheEnemyWinsAndTheFifthWinEndsTheGame()
     {
         Battle(2);
-        Enemy.health = 0;
+        Enemy.health = 1;
+        Ship.health = 1;
+        OnSpace(2, 0);
+        EndTurn();
         Do("wait 0.02");
         Assert.Equal("WinScene", Scene);
+        Assert.Equal(2, Get<levelBlocker>("levelBlocker").beatenLevels);
         Do("key space", "click level2 load", "wait 0.2");
         Assert.Equal("mainScene", Scene);
         Get<levelBlocker>("levelBlocker").beatenLevels = 4;
@@ -210,9 +216,14 @@ public class BattleTests : Play
     [Fact]
     public void TutorialShowsInTheFirstBattleOnlyAndGoesAfterItsLastText()
     {
+        var output = new StringWriter();
+        Console.SetOut(output);
         Battle(2);
         Do("click tutorialText updateText", "wait 0.3");
         Assert.StartsWith("Look", Get<Text>("tutorialText").text);
+        Do("wait 30");
+        Assert.EndsWith("on the bottom of the screen).", Get<Text>("tutorialText").text);
+        Assert.DoesNotContain("Exception", output.ToString());
         for (int i = 0; i < 4; i++) Do("click tutorialText updateText");
         Assert.Null(GameObject.Find("tutorial"));
         Enemy.health = 0;

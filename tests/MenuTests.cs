@@ -36,6 +36,9 @@ public class MenuTests : Play
         Assert.Equal("x5", count.text);
         Do("click deckRow moveRight", "click deckRow moveLeft", "click kindRow moveLeft");
         Assert.Equal(-5, GameObject.Find("deckSlider").transform.position.x);
+        Do("click deckRow moveUp", "click deckRow moveUp", "click deckRow moveUp");
+        Assert.Equal(12, GameObject.Find("deckSlider").transform.position.y);
+        Do("click deckRow moveDown", "click deckRow moveDown");
         Do("click setCard setCards");
         Assert.Equal("x8", count.text);
         var middle = GameObject.FindGameObjectsWithTag("cardHand").Where(c => c.transform.position.x == 0 && c.transform.position.y == 2);

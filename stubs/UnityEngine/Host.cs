@@ -88,7 +88,7 @@ namespace UnityEngine
 
         static IEnumerable<MonoBehaviour> Scripts(GameObject g) => g.components.OfType<MonoBehaviour>().ToList();
 
-        static void Kill(GameObject g)
+        internal static void Kill(GameObject g)
         {
             g.destroyed = true;
             g.transform.parent = null;

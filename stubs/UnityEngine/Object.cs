@@ -17,6 +17,12 @@ namespace UnityEngine
             if (obj is GameObject g && g) Host.toDestroy.Add(g);
         }
 
+        // At once, with the object's children; the pending Invokes go at the end of the frame.
+        public static void DestroyImmediate(Object obj)
+        {
+            if (obj is GameObject g && g) Host.Kill(g);
+        }
+
         public static void DontDestroyOnLoad(Object target)
         {
             ((target as Component)?.gameObject ?? (GameObject)target).kept = true;
@@ -139,5 +145,7 @@ namespace UnityEngine
 
         // Calls the named method, private ones too, after that many seconds of game time.
         public void Invoke(string methodName, float time) => Host.invokes.Add((this, methodName, Host.time + time));
+
+        public void CancelInvoke(string methodName) => Host.invokes.RemoveAll(i => ReferenceEquals(i.who, this) && i.method == methodName);
     }
 }
