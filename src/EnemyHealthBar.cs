@@ -14,7 +14,7 @@ public class EnemyHealthBar : MonoBehaviour
     void Update()
     {
         enemy = GameObject.FindWithTag("enemy").GetComponent<enemyController>();
-        slider.value = (float)enemy.health;
+        slider.value = enemy.health;
 
         if (enemy.health >= slider.maxValue)
         {

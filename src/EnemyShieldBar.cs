@@ -12,7 +12,7 @@ public class EnemyShieldBar : MonoBehaviour {
     void Update()
     {
         enemy = GameObject.FindWithTag("enemy").GetComponent<enemyController>();
-        slider.value = (float)enemy.shield;
+        slider.value = enemy.shield;
         if (enemy.shield >= slider.maxValue)
         {
             slider.maxValue = enemy.shield;
