@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -216,14 +214,11 @@ public class BattleTests : Play
     [Fact]
     public void TutorialShowsInTheFirstBattleOnlyAndGoesAfterItsLastText()
     {
-        var output = new StringWriter();
-        Console.SetOut(output);
         Battle(2);
         Do("click tutorialText updateText", "wait 0.3");
         Assert.StartsWith("Look", Get<Text>("tutorialText").text);
-        Do("wait 30");
+        Assert.DoesNotContain("Exception", Printed("wait 30"));
         Assert.EndsWith("on the bottom of the screen).", Get<Text>("tutorialText").text);
-        Assert.DoesNotContain("Exception", output.ToString());
         for (int i = 0; i < 4; i++) Do("click tutorialText updateText");
         Assert.Null(GameObject.Find("tutorial"));
         Enemy.health = 0;

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -49,11 +47,8 @@ public class MenuTests : Play
     [Fact]
     public void MapShipFollowsThePointerAndTheMenuTogglesAndExits()
     {
-        var output = new StringWriter();
-        Console.SetOut(output);
-        Do("click playButton sound", "click windowControl toggleFull", "click playButton load", "mouse 3 0", "press", "wait 0.5");
-        Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
-        Assert.Contains("sound: click", output.ToString());
+        var printed = Printed("click playButton sound", "click windowControl toggleFull", "click playButton load", "mouse 3 0", "press", "wait 0.5");
+        Assert.Contains("sound: click", printed);
         Assert.True(Screen.fullScreen);
         Assert.True(GameObject.Find("shipMiniature").transform.position.x > 0);
         Assert.Equal(3, GameObject.Find("cloud").transform.position.x);

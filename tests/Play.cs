@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -17,6 +18,16 @@ public abstract class Play
     protected static void Do(params string[] lines)
     {
         foreach (var line in lines) Game.Run(line);
+    }
+
+    // Runs the commands and returns what they printed.
+    protected static string Printed(params string[] lines)
+    {
+        var output = new StringWriter();
+        System.Console.SetOut(output);
+        Do(lines);
+        System.Console.SetOut(new StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
+        return output.ToString();
     }
 
     protected static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
